@@ -154,9 +154,7 @@ namespace TorreZa.InkFontGenerator
 
         public static void Save(InkSymbol[] inkSymbols, string filePath)
         {
-            // OpenOrCreate does not truncate, so writing a shorter font over a longer file leaves
-            // old trailing bytes after the serialized data.
-            using (Stream stream = new FileStream(filePath, FileMode.OpenOrCreate))
+            using (Stream stream = new FileStream(filePath, FileMode.Create))
             {
                 InkFontManager manager = new InkFontManager(inkSymbols);
                 BinaryFormatter formatter = new BinaryFormatter();

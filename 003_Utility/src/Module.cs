@@ -114,6 +114,29 @@ internal static unsafe partial class Module
 
     #region Self-Defined Functions
 
+    private const uint DLL_PROCESS_DETACH = 0;
+    private const uint DLL_PROCESS_ATTACH = 1;
+
+    /// <summary>
+    /// Attaches the module's native runtime; throws when the native side answers 0 (failure).
+    /// </summary>
+    public static void __crt_dll_initialize()
+    {
+        void* hModule = (void*)Marshal.GetHINSTANCE(typeof(Module).Module);
+        if (_DllMainCRTStartup(hModule, DLL_PROCESS_ATTACH, null) == 0)
+            throw new InvalidOperationException("The native runtime failed to attach.");
+    }
+
+    /// <summary>
+    /// Detaches the module's native runtime; throws when the native side answers 0 (failure).
+    /// </summary>
+    public static void __crt_dll_terminate()
+    {
+        void* hModule = (void*)Marshal.GetHINSTANCE(typeof(Module).Module);
+        if (_DllMainCRTStartup(hModule, DLL_PROCESS_DETACH, null) == 0)
+            throw new InvalidOperationException("The native runtime failed to detach.");
+    }
+
     /// <summary>
     /// Always reports success, whatever dwReason is; no argument is read.
     /// </summary>
@@ -143,4 +166,12 @@ internal static unsafe partial class Module
     }
 
     #endregion
+}
+
+/// <summary>
+/// The Windows module-handle struct that HINSTANCE points at.
+/// </summary>
+internal struct HINSTANCE__
+{
+    public int unused;
 }
