@@ -38,11 +38,6 @@ namespace Microsoft.Ink
         {
         }
 
-        public int Count
-        {
-            get { return strokes.Count; }
-        }
-
         public void Add(Stroke stroke)
         {
             strokes.Add(stroke);
