@@ -830,15 +830,14 @@ namespace AxCW3DGraphLib
             // The COM method takes a fourth optional argument, so the three-argument overload
             // fills it with Missing.Value and calls through reflection; that lets the control
             // apply its own default for the omitted argument instead of receiving null.
-            object[] temp0 = new object[4];
-            temp0[0] = xVector;
-            temp0[1] = yVector;
-            temp0[2] = zVector;
+            object[] paramsArray = new object[4];
+            paramsArray[0] = xVector;
+            paramsArray[1] = yVector;
+            paramsArray[2] = zVector;
             // Missing.Value marks the parameter as omitted when the call is made through
             // reflection; passing null here would send an explicit empty value to the control
             // instead.
-            temp0[3] = System.Reflection.Missing.Value;
-            object[] paramsArray = temp0;
+            paramsArray[3] = System.Reflection.Missing.Value;
             System.Type targetType = typeof(CW3DGraphLib._DCWGraph3D);
             // GetMethod looks up by name alone; if the interface ever gains a second overload
             // named Plot3DMesh this throws AmbiguousMatchException.
@@ -873,12 +872,11 @@ namespace AxCW3DGraphLib
             }
             // Same pattern as the three-argument Plot3DMesh: the fourth slot is filled with
             // Missing.Value so the control uses its default for it.
-            object[] temp1 = new object[4];
-            temp1[0] = xVector;
-            temp1[1] = yVector;
-            temp1[2] = zVector;
-            temp1[3] = System.Reflection.Missing.Value;
-            object[] paramsArray = temp1;
+            object[] paramsArray = new object[4];
+            paramsArray[0] = xVector;
+            paramsArray[1] = yVector;
+            paramsArray[2] = zVector;
+            paramsArray[3] = System.Reflection.Missing.Value;
             System.Type targetType = typeof(CW3DGraphLib._DCWGraph3D);
             System.Reflection.MethodInfo methodInfo = targetType.GetMethod("Plot3DCurve");
             methodInfo.Invoke(ocx, paramsArray);
@@ -895,12 +893,11 @@ namespace AxCW3DGraphLib
             }
             // Same pattern as the three-argument Plot3DMesh, applied to the three matrices; the
             // fourth slot is filled with Missing.Value.
-            object[] temp2 = new object[4];
-            temp2[0] = xMatrix;
-            temp2[1] = yMatrix;
-            temp2[2] = zMatrix;
-            temp2[3] = System.Reflection.Missing.Value;
-            object[] paramsArray = temp2;
+            object[] paramsArray = new object[4];
+            paramsArray[0] = xMatrix;
+            paramsArray[1] = yMatrix;
+            paramsArray[2] = zMatrix;
+            paramsArray[3] = System.Reflection.Missing.Value;
             System.Type targetType = typeof(CW3DGraphLib._DCWGraph3D);
             System.Reflection.MethodInfo methodInfo = targetType.GetMethod("Plot3DParametricSurface");
             methodInfo.Invoke(ocx, paramsArray);
@@ -917,12 +914,11 @@ namespace AxCW3DGraphLib
             }
             // Same pattern as the three-argument Plot3DMesh: two vectors and a z matrix, with the
             // fourth slot filled with Missing.Value.
-            object[] temp3 = new object[4];
-            temp3[0] = xVector;
-            temp3[1] = yVector;
-            temp3[2] = zMatrix;
-            temp3[3] = System.Reflection.Missing.Value;
-            object[] paramsArray = temp3;
+            object[] paramsArray = new object[4];
+            paramsArray[0] = xVector;
+            paramsArray[1] = yVector;
+            paramsArray[2] = zMatrix;
+            paramsArray[3] = System.Reflection.Missing.Value;
             System.Type targetType = typeof(CW3DGraphLib._DCWGraph3D);
             System.Reflection.MethodInfo methodInfo = targetType.GetMethod("Plot3DSurface");
             methodInfo.Invoke(ocx, paramsArray);
@@ -939,10 +935,9 @@ namespace AxCW3DGraphLib
             }
             // The array holds two slots here because this method has one required argument plus
             // one optional one; its length must match the interface signature or Invoke throws.
-            object[] temp4 = new object[2];
-            temp4[0] = zMatrix;
-            temp4[1] = System.Reflection.Missing.Value;
-            object[] paramsArray = temp4;
+            object[] paramsArray = new object[2];
+            paramsArray[0] = zMatrix;
+            paramsArray[1] = System.Reflection.Missing.Value;
             System.Type targetType = typeof(CW3DGraphLib._DCWGraph3D);
             System.Reflection.MethodInfo methodInfo = targetType.GetMethod("Plot3DSimpleSurface");
             methodInfo.Invoke(ocx, paramsArray);
@@ -994,7 +989,7 @@ namespace AxCW3DGraphLib
                 // is swallowed, cookie stays null, and no control events are raised.
                 cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster,typeof(CW3DGraphLib._DCWGraph3DEvents));
             }
-            catch (System.Exception _)
+            catch (System.Exception)
             {
             }
         }
@@ -1007,7 +1002,7 @@ namespace AxCW3DGraphLib
             {
                 cookie.Disconnect();
             }
-            catch (System.Exception _)
+            catch (System.Exception)
             {
             }
         }
@@ -1021,7 +1016,7 @@ namespace AxCW3DGraphLib
             {
                 ocx = (CW3DGraphLib._DCWGraph3D)GetOcx();
             }
-            catch (System.Exception _)
+            catch (System.Exception)
             {
             }
         }
