@@ -77,32 +77,32 @@ internal static unsafe partial class Module
                                                   int p2, void* p3);
 
     /// <summary>
-    /// Counts bytes up to, not including, the first zero byte, so p0 must be zero-terminated or the
-    /// scan runs past the buffer.
+    /// Counts bytes up to, not including, the first zero byte, so str must be zero-terminated or
+    /// the scan runs past the buffer.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [DllImport("NorbeLia.dll", CallingConvention = CallingConvention.Cdecl,
                EntryPoint = "strlen")]
-    public static extern uint strlen([In] sbyte* p0);
+    public static extern uint strlen([In] sbyte* str);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("NorbeLia.dll", CallingConvention = CallingConvention.Cdecl,
                EntryPoint = "_DllMainCRTStartup")]
-    public static extern int _DllMainCRTStartup(void* p0, uint p1, void* p2);
+    public static extern int _DllMainCRTStartup(void* hModule, uint dwReason, void* lpvReserved);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("NorbeLia.dll", CallingConvention = CallingConvention.Cdecl,
                EntryPoint = "Sleep")]
-    public static extern void Sleep(uint p0);
+    public static extern void Sleep(uint dwMilliseconds);
 
     /// <summary>
-    /// The native side writes through p0, so it must point at fixed or pinned memory for the whole
-    /// call.
+    /// The native side writes through target, so it must point at fixed or pinned memory for the
+    /// whole call.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [DllImport("NorbeLia.dll", CallingConvention = CallingConvention.Cdecl,
                EntryPoint = "_InterlockedExchange")]
-    public static extern int InterlockedExchange([In, Out] int* p0, int p1);
+    public static extern int InterlockedExchange([In, Out] int* target, int value);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("NorbeLia.dll", CallingConvention = CallingConvention.Cdecl,
