@@ -3,8 +3,6 @@ using System.Diagnostics;
 
 namespace TorreZa.Utility
 {
-    #region Manager.cs
-
     /// <summary>
     /// 管理类,初始化工作环境及资源释放
     /// </summary>
@@ -23,7 +21,7 @@ namespace TorreZa.Utility
         /// </summary>
         public static int Initialize()
         {
-            int _result = 0;
+            int result = 0;
 
             try
             {
@@ -32,10 +30,10 @@ namespace TorreZa.Utility
             catch (System.Exception e)
             {
                 System.Diagnostics.Debug.WriteLine(e.Message);
-                _result = 1;
+                result = 1;
             }
 
-            return _result;
+            return result;
         }
 
         /// <summary>
@@ -43,7 +41,7 @@ namespace TorreZa.Utility
         /// </summary>
         public static int Uninitialize()
         {
-            int _result = 0;
+            int result = 0;
 
             try
             {
@@ -52,12 +50,10 @@ namespace TorreZa.Utility
             catch (System.Exception e)
             {
                 System.Diagnostics.Debug.WriteLine(e.Message);
-                _result = 1;
+                result = 1;
             }
 
-            return _result;
+            return result;
         }
     }
-
-    #endregion
 }
